@@ -18,8 +18,8 @@ public class ScriptBJ : MonoBehaviour
     public GameObject cardDealer1;
     public GameObject cardDealer2;
     private bool stand = false;
-    public object dealerHandNumber;
-    public object dealerHandType;
+    public int dealerHandNumber;
+    public int dealerHandType;
     public Texture AS;
     public Texture twoS;
     public Texture threeS;
@@ -283,6 +283,8 @@ public class ScriptBJ : MonoBehaviour
             prefab = Instantiate(cardFirst, new Vector3(transform.position.x - 2, transform.position.y + 1, transform.position.z + 0.2f), Quaternion.identity) as GameObject;
             makeThePlayerFirstCard = false;
         }
+        // Frames that placed no first card stop here.
+        if (prefab == null) return;
         
         //drawing the first card // player set or player numbers
         if (playerHandType == 1)
@@ -516,8 +518,7 @@ public class ScriptBJ : MonoBehaviour
         GameObject prefab2;
         GameObject prefab3;
 
-        // The hand values are never reset to 0, so after the first bet this check passes on every
-        // frame, not only on the frame a bet was placed.
+        // Reached only on the frame that placed the first card.
         if (secondplayerHandType > 0 && playerHandType > 0 && secondplayerHandNumber > 0 && playerHandNumber > 0)
         {
             // The cards count as identical only when both suit and number match. There is a 1 in
@@ -556,6 +557,9 @@ public class ScriptBJ : MonoBehaviour
             prefab1 = Instantiate(cardSecond, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z + 0.2f), Quaternion.identity) as GameObject;
             makeThePlayerSecondCard = false;
         }
+
+        // A frame that placed no second card, after a match, stops here.
+        if (prefab1 == null) return;
 
         //drawing the second card
         if (secondplayerHandType == 1)

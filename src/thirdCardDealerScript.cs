@@ -137,6 +137,7 @@ public class thirdCardDealerScript: MonoBehaviour {
 			seventhCard seventhCard = (seventhCard)BG.GetComponent (typeof(seventhCard));
 
    			secondCardDealerScript secondCardDealerScript = (secondCardDealerScript)BG.GetComponent (typeof(secondCardDealerScript));
+			firstDealerCard firstDealerCard = (firstDealerCard)BG.GetComponent (typeof(firstDealerCard));
 
 
 
@@ -285,7 +286,8 @@ public class thirdCardDealerScript: MonoBehaviour {
 
 		       	   seventhCard.seventhPlayerHandType == thirdDealerHandType && seventhCard.seventhPlayerHandNumber == thirdDealerHandNumber ||
 
-		       	   secondCardDealerScript.secondDealerHandType == thirdDealerHandType && secondCardDealerScript.secondDealerHandNumber == thirdDealerHandNumber) {
+		       	   secondCardDealerScript.secondDealerHandType == thirdDealerHandType && secondCardDealerScript.secondDealerHandNumber == thirdDealerHandNumber ||
+		       	   firstDealerCard.firstDealerHandType == thirdDealerHandType && firstDealerCard.firstDealerHandNumber == thirdDealerHandNumber) {
 
                    print("the same");
 				   print(thirdDealerHandNumber);
