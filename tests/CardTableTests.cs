@@ -149,9 +149,11 @@ public class CardTableTests
         Assert.Empty(Cards());
     }
 
+    public static readonly TheoryData<int> Steps = new TheoryData<int>(Enumerable.Range(1, 12));
+
     [Theory]
-    [MemberData(nameof(Checked))]
-    public void SlotThatPlacedItsCardPlacesNoSecondOne(int step, int slot)
+    [MemberData(nameof(Steps))]
+    public void SlotThatPlacedItsCardPlacesNoSecondOne(int step)
     {
         GameObject bg = Play(3, step);
         Table.Round[step].press(bg);
