@@ -58,13 +58,19 @@ public class CardTableTests
         return card.GetComponent<Renderer>().material.mainTexture.name;
     }
 
+    /// <summary>The name of the face texture for a hand's suit and rank.</summary>
+    static string FaceOf(int[] hand)
+    {
+        return Ranks[hand[1] - 1] + "SHCD"[hand[0] - 1];
+    }
+
     /// <summary>Asserts one card of that clone name, at that place, with the face of the hand.</summary>
     static string AssertCard(string clone, float x, float y, float z, int[] hand)
     {
         GameObject card = Assert.Single(Cards(), c => c.name == clone);
         Assert.Equal((x, y, z), (card.transform.position.x, card.transform.position.y, card.transform.position.z));
         if (hand != null)
-            Assert.Equal(Ranks[hand[1] - 1] + "SHCD"[hand[0] - 1], Face(card), ignoreCase: true);
+            Assert.Equal(FaceOf(hand), Face(card), ignoreCase: true);
         return Face(card);
     }
 
@@ -138,7 +144,7 @@ public class CardTableTests
 
         int[] drawn = Hand(bg, step);
         Assert.NotEqual(first, drawn);
-        Assert.Equal(Ranks[drawn[1] - 1] + "SHCD"[drawn[0] - 1], Face(GameObject.Find(Table.Round[step].clones[0])), ignoreCase: true);
+        Assert.Equal(FaceOf(drawn), Face(GameObject.Find(Table.Round[step].clones[0])), ignoreCase: true);
     }
 
     [Fact]
