@@ -4,8 +4,8 @@ using UnityEngine;
 public class fifthCard : MonoBehaviour {
 	public bool MakeThe5th;
 	/// <summary>
-	/// Stays true after the first card object is placed, so later draws in the same round never
-	/// place a second one; whatever resets the round has to clear it.
+	/// Stays true while the card object lies on the table, so later draws in the same round never
+	/// place a second one; a clash that removes it clears it, and so must whatever resets the round.
 	/// </summary>
 	public bool isNotCrated;
 	float extractPlayer5Number;
@@ -154,6 +154,7 @@ public class fifthCard : MonoBehaviour {
 				// redrawn card's object is the only one on the table.
 				var find5thCard = GameObject.Find ("fifthCard(Clone)");
 				Destroy (find5thCard);
+				isNotCrated = false;
 			
 				// Requests a new draw on the next frame instead of looping in this frame.
 				MakeThe5th = true;

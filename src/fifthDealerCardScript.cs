@@ -152,11 +152,11 @@ public class fifthDealerCardScript : MonoBehaviour {
 		        || ScriptEyeWantGoldCardDealer.secondDealerHandType == fifthDealerHandType && ScriptEyeWantGoldCardDealer.secondDealerHandNumber == fifthDealerHandNumber
 		        || ScriptEyeWantGoldCardDealer1.firstDealerHandType == fifthDealerHandType && ScriptEyeWantGoldCardDealer1.firstDealerHandNumber == fifthDealerHandNumber)){
 				// A match destroys the placed card by its clone name and requests a redraw for the
-				// next frame. isNotCrated stays true, so once the card has been placed a redraw
-				// never places a new one.
+				// next frame. isNotCrated is cleared with it, so the redraw is placed in its stead.
 				Debug.Log("the same");
 				var find5thCardDealer = GameObject.Find ("fifthCardDealer(Clone)");
 				Destroy (find5thCardDealer);
+				isNotCrated = false;
 				
 				MakeThe5th = true;
 				

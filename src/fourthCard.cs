@@ -105,6 +105,7 @@ public class fourthCard : MonoBehaviour {
 				// the next frame. The loop repeats until no card matches.
 				GameObject destfourthcard=GameObject.Find("fourthCard(Clone)");
 				Destroy(destfourthcard);
+				isNotCrated=false;
 				MakeThe4th=true;
 			}
 			else

@@ -38,7 +38,7 @@ public class fourthDealerCardScript : MonoBehaviour
     bool makeTheDealerFourthCard;
     /// <summary>
     /// Becomes true once the card object exists. After that a non-clashing draw never sets the
-    /// spawn flag again, so at most one object is created until something resets this.
+    /// spawn flag again, so at most one object is created until a clash removes it.
     /// </summary>
     public bool isNotCrated = false;
     public Texture AS;
@@ -190,6 +190,7 @@ public class fourthDealerCardScript : MonoBehaviour
                 // the object was spawned.
                 GameObject fourthCardDealer = GameObject.Find("fourthCardDealer(Clone)");
                 Destroy(fourthCardDealer);
+                isNotCrated = false;
                 MakeThe4th = true;
             }
 

@@ -19,8 +19,9 @@ public class secondCardDealerScript : MonoBehaviour
     public int secondDealerHandNumber;
     bool makeTheDealerSecondCard;
     /// <summary>
-    /// Becomes true after the first non-clashing draw. From then on no new object is spawned, but
-    /// the placeholder is still destroyed on every frame whose stored card does not clash.
+    /// Becomes true after the first non-clashing draw. From then on no new object is spawned until
+    /// a clash removes it, but the placeholder is still destroyed on every frame whose stored card
+    /// does not clash.
     /// </summary>
     public bool isNotCrated = false;
     public Texture AS;
@@ -158,8 +159,10 @@ public class secondCardDealerScript : MonoBehaviour
             firstDealerCard.firstDealerHandType == secondDealerHandType && firstDealerCard.firstDealerHandNumber == secondDealerHandNumber)
             {
                 Debug.Log("the same");
-                // A clash only requests a redraw. Unlike the fourth card, nothing is destroyed
-                // here.
+                // As for the fourth card, a placed card is destroyed and the redraw placed instead.
+                GameObject secondCardDealer = GameObject.Find("secondCardDealer(Clone)");
+                Destroy(secondCardDealer);
+                isNotCrated = false;
                 makeThe2rd = true;
             }
             else

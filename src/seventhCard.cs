@@ -19,7 +19,7 @@ public class seventhCard : MonoBehaviour
 
     /// <summary>
     /// Once true, no further seventh card is placed, even if another draw passes the check. It is
-    /// never cleared here, so whoever starts a new round must reset it.
+    /// cleared here only when a clash removes the card, so whoever starts a new round must reset it.
     /// </summary>
     public bool isNotCrated;
 
@@ -244,6 +244,7 @@ public class seventhCard : MonoBehaviour
                 // forces a redraw. If none exists, Find returns null and nothing is destroyed.
                 GameObject seventhCard = GameObject.Find("seventhCard(Clone)");
                 UnityEngine.Object.Destroy(seventhCard);
+                isNotCrated = false;
                 MakeThe7th = true;
             }
             else if (!isNotCrated)

@@ -30,7 +30,7 @@ public class seventhDealerCardScript : MonoBehaviour
     public int seventhDealerHandNumber;
 
     /// <summary>
-    /// Once true, no further dealer seventh card is created. Nothing here clears it.
+    /// Once true, no further dealer seventh card is created. Only a clash that removes it clears it.
     /// </summary>
     public bool isNotCrated;
 
@@ -229,10 +229,11 @@ public class seventhDealerCardScript : MonoBehaviour
             {
                 // Because this check repeats every frame, a later card elsewhere that equals this
                 // one also lands here. That destroys the placed dealer card by its clone name and
-                // draws again, but isNotCrated stays true, so no new card is made.
+                // draws again, and clears isNotCrated so that the new card is made.
                 Debug.Log("the same");
                 GameObject seventhCardDealer = GameObject.Find("seventhCardDealer(Clone)");
                 UnityEngine.Object.Destroy(seventhCardDealer);
+                isNotCrated = false;
                 MakeThe7th = true;
             }
             else if (!isNotCrated)

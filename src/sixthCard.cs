@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// Deals the player's sixth card, as fifthCard deals the fifth: one draw a request, checked on
-/// the frame of the draw against the cards already on the table, and placed once.
+/// the frame of the draw against the cards already on the table, and placed once, and again when
+/// a clash removes it.
 /// </summary>
 [System.Serializable]
 public class sixthCard : MonoBehaviour {
@@ -133,6 +134,7 @@ public class sixthCard : MonoBehaviour {
 				Debug.Log("the same");
 				var find6thCard = GameObject.Find ("sixthCard(Clone)");
 				Destroy (find6thCard);
+				isNotCrated = false;
 				MakeThe6th = true;
 			} else if(isNotCrated == false) {
 				makeThePlayerSixthCard = true;

@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// Deals the dealer's sixth card, as fifthDealerCardScript deals the fifth: the draw is checked
-/// on every frame against the cards on the table, and the card is placed once.
+/// on every frame against the cards on the table, and the card is placed once, and again when a
+/// clash removes it.
 /// </summary>
 [System.Serializable]
 public class sixthDealerCardScript : MonoBehaviour {
@@ -142,6 +143,7 @@ public class sixthDealerCardScript : MonoBehaviour {
 				Debug.Log("the same");
 				var find6thCardDealer = GameObject.Find ("sixthCardDealer(Clone)");
 				Destroy (find6thCardDealer);
+				isNotCrated = false;
 				MakeThe6th = true;
 			} else if(isNotCrated == false) {
 				makeTheDealerSixthCard = true;

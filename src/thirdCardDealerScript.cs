@@ -37,7 +37,7 @@ public class thirdCardDealerScript: MonoBehaviour {
 		private  bool makeTheDealerThirdCard;
 		/// <summary>
 		/// Once true no further card is spawned for this slot, so a redraw after spawning only
-		/// changes the numbers, not the texture.
+		/// changes the numbers, not the texture, unless a clash destroys the card and clears it.
 		/// </summary>
 		public   bool isNotCrated;
 		
@@ -297,6 +297,7 @@ public class thirdCardDealerScript: MonoBehaviour {
 				   // returns only one match.
 				   thirdDealerHand = GameObject.Find ("thirdDealerHand(Clone)");
 				   Destroy(thirdDealerHand);
+				   isNotCrated = false;
 				   // Requests a redraw on the next frame, so a collision costs one frame per
 				   // retry.
 				   makeThe3rd = true;

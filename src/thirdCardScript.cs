@@ -12,7 +12,8 @@ public class thirdCardScript: MonoBehaviour {
 		public    bool three;
 										
 		/// <summary>
-		/// Set once the card is spawned; blocks any further spawn for this slot.
+		/// Set once the card is spawned; blocks any further spawn for this slot until a clash
+		/// destroys the card.
 		/// </summary>
 		public	  bool isNotCrated;
 
@@ -269,6 +270,7 @@ public class thirdCardScript: MonoBehaviour {
 						// Destroys an existing clone by name before redrawing.
 						thirdCard = GameObject.Find ("thirdCard(Clone)");
 						Destroy(thirdCard);
+						isNotCrated = false;
 						three = true;
 					
 				} else {

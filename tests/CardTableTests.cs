@@ -48,6 +48,14 @@ public class CardTableTests
             .Select(field => (int)script.GetType().GetField(prefix + field).GetValue(script)).ToArray();
     }
 
+    /// <summary>Puts the hand into the slot of that step, as if that card had been dealt there.</summary>
+    static void Take(GameObject bg, int slot, int[] hand)
+    {
+        Component taken = Script(bg, slot);
+        taken.GetType().GetField(Hands[slot, 1] + "HandType").SetValue(taken, hand[0]);
+        taken.GetType().GetField(Hands[slot, 1] + "HandNumber").SetValue(taken, hand[1]);
+    }
+
     static GameObject[] Cards()
     {
         return Object.FindObjectsOfType<GameObject>().Where(o => o.name.EndsWith("(Clone)")).ToArray();
@@ -136,15 +144,31 @@ public class CardTableTests
         // The seed's first draw for this step, put into the other slot before the same seed runs again.
         int[] first = Hand(Play(3, step), step);
         GameObject bg = Table.Build();
-        Component taken = Script(bg, slot);
-        taken.GetType().GetField(Hands[slot, 1] + "HandType").SetValue(taken, first[0]);
-        taken.GetType().GetField(Hands[slot, 1] + "HandNumber").SetValue(taken, first[1]);
+        Take(bg, slot, first);
         UnityEngine.Random.InitState(3);
         Table.Deal(bg, step);
 
         int[] drawn = Hand(bg, step);
         Assert.NotEqual(first, drawn);
         Assert.Equal(FaceOf(drawn), Face(GameObject.Find(Table.Round[step].clones[0])), ignoreCase: true);
+    }
+
+    [Theory]
+    [MemberData(nameof(Checked))]
+    public void PlacedCardThatALaterDrawTakesIsDealtAgain(int step, int slot)
+    {
+        // Once the card lies on the table, its own draw is put into a slot it checks, as a later
+        // deal of the same card would, and the same seed draws it again.
+        GameObject bg = Play(3, step);
+        int[] first = Hand(bg, step);
+        Take(bg, slot, first);
+        UnityEngine.Random.InitState(3);
+        Table.Round[step].press(bg);
+        Frames(5);
+
+        int[] drawn = Hand(bg, step);
+        Assert.NotEqual(first, drawn);
+        Assert.Equal(FaceOf(drawn), Face(Assert.Single(Cards(), c => c.name == Table.Round[step].clones[0])), ignoreCase: true);
     }
 
     [Fact]
