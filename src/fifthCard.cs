@@ -142,10 +142,8 @@ public class fifthCard : MonoBehaviour {
 		if (isNewCardExtracted == true) {
 			// A drawn card counts as taken if its suit and rank both match the player's first,
 			// second, third or fourth card, the dealer card in ScriptBJ, or the first dealer card.
-			// The dealer card in ScriptBJ goes through object.Equals, so it only matches when the
-			// stored values are boxed ints equal to these.
 			if (ScriptEyeWantGoldCard.playerHandType == fifthPlayerHandType && ScriptEyeWantGoldCard.playerHandNumber == fifthPlayerHandNumber || ScriptEyeWantGoldCard.secondplayerHandNumber == fifthPlayerHandNumber && ScriptEyeWantGoldCard.secondplayerHandType == fifthPlayerHandType 
-				|| (object.Equals(ScriptEyeWantGoldCard.dealerHandType, fifthPlayerHandType) && object.Equals(ScriptEyeWantGoldCard.dealerHandNumber, fifthPlayerHandNumber) || ScriptEyeWantGoldCard3.thirdPlayerHandType == fifthPlayerHandType && ScriptEyeWantGoldCard3.thirdPlayerHandNumber == fifthPlayerHandNumber)
+				|| (ScriptEyeWantGoldCard.dealerHandType == fifthPlayerHandType && ScriptEyeWantGoldCard.dealerHandNumber == fifthPlayerHandNumber || ScriptEyeWantGoldCard3.thirdPlayerHandType == fifthPlayerHandType && ScriptEyeWantGoldCard3.thirdPlayerHandNumber == fifthPlayerHandNumber)
 				|| ScriptEyeWantGoldCard4.fourthPlayerHandType == fifthPlayerHandType && ScriptEyeWantGoldCard4.fourthPlayerHandNumber == fifthPlayerHandNumber
 				|| ScriptEyeWantGoldCardDealer.firstDealerHandType == fifthPlayerHandType && ScriptEyeWantGoldCardDealer.firstDealerHandNumber == fifthPlayerHandNumber) {
 				Debug.Log("the same");

@@ -143,7 +143,7 @@ public class fifthDealerCardScript : MonoBehaviour {
 		// an empty slot in another script that also holds 0.
 		if(fifthDealerHandNumber>0 && fifthDealerHandType>0)
 		if (ScriptEyeWantGoldCard.playerHandType == fifthDealerHandType && ScriptEyeWantGoldCard.playerHandNumber == fifthDealerHandNumber || ScriptEyeWantGoldCard.secondplayerHandNumber == fifthDealerHandNumber && ScriptEyeWantGoldCard.secondplayerHandType == fifthDealerHandType  
-		    || (object.Equals(ScriptEyeWantGoldCard.dealerHandType, fifthDealerHandType) && object.Equals(ScriptEyeWantGoldCard.dealerHandNumber, fifthDealerHandNumber) || ScriptEyeWantGoldCard3.thirdPlayerHandType == fifthDealerHandType && ScriptEyeWantGoldCard3.thirdPlayerHandNumber == fifthDealerHandNumber)
+		    || (ScriptEyeWantGoldCard.dealerHandType == fifthDealerHandType && ScriptEyeWantGoldCard.dealerHandNumber == fifthDealerHandNumber || ScriptEyeWantGoldCard3.thirdPlayerHandType == fifthDealerHandType && ScriptEyeWantGoldCard3.thirdPlayerHandNumber == fifthDealerHandNumber)
 		    || (ScriptEyeWantGoldCard4.fourthPlayerHandType == fifthDealerHandType && ScriptEyeWantGoldCard4.fourthPlayerHandNumber == fifthDealerHandNumber 
 		    ||  ScriptEyeWantGoldCard5.fifthPlayerHandNumber == fifthDealerHandNumber  && ScriptEyeWantGoldCard5.fifthPlayerHandType == fifthDealerHandType 
 		    ||  ScriptEyeWantGoldCard6.sixthPlayerHandNumber == fifthDealerHandNumber && ScriptEyeWantGoldCard6.sixthPlayerHandType == fifthDealerHandType || ScriptEyeWantGoldCard7.seventhPlayerHandType == fifthDealerHandType && ScriptEyeWantGoldCard7.seventhPlayerHandNumber == fifthDealerHandNumber

@@ -97,8 +97,8 @@ public class fourthCard : MonoBehaviour {
 		{
 			// A draw is rejected if it matches any dealt card: the player's first, second and
 			// third, or the dealer's two. && binds tighter than ||, so each suit and rank pair is
-			// compared as a unit. Equals boxes the two ints and compares them by value.
-			if(scriptBJ.playerHandType==fourthPlayerHandType && scriptBJ.playerHandNumber==fourthPlayerHandNumber || scriptBJ.secondplayerHandNumber==fourthPlayerHandNumber &&scriptBJ.secondplayerHandType==fourthPlayerHandType || Equals(scriptBJ.dealerHandType,fourthPlayerHandType) && Equals(scriptBJ.dealerHandNumber,fourthPlayerHandNumber)|| thirdCardScript.thirdPlayerHandType==fourthPlayerHandType && thirdCardScript.thirdPlayerHandNumber==fourthPlayerHandNumber || firstDealerCard.firstDealerHandType==fourthPlayerHandType && firstDealerCard.firstDealerHandNumber==fourthPlayerHandNumber)
+			// compared as a unit.
+			if(scriptBJ.playerHandType==fourthPlayerHandType && scriptBJ.playerHandNumber==fourthPlayerHandNumber || scriptBJ.secondplayerHandNumber==fourthPlayerHandNumber &&scriptBJ.secondplayerHandType==fourthPlayerHandType || scriptBJ.dealerHandType==fourthPlayerHandType && scriptBJ.dealerHandNumber==fourthPlayerHandNumber || thirdCardScript.thirdPlayerHandType==fourthPlayerHandType && thirdCardScript.thirdPlayerHandNumber==fourthPlayerHandNumber || firstDealerCard.firstDealerHandType==fourthPlayerHandType && firstDealerCard.firstDealerHandNumber==fourthPlayerHandNumber)
 			{
 				Debug.Log("the same");
 				// On a match, any existing fourth-card clone is removed and a redraw is queued for

@@ -1,6 +1,4 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using Object = System.Object;
 
@@ -226,8 +224,8 @@ public class seventhCard : MonoBehaviour
                 script.playerHandNumber == seventhPlayerHandNumber ||
                 script.secondplayerHandNumber == seventhPlayerHandNumber &&
                 script.secondplayerHandType == seventhPlayerHandType ||
-                RuntimeServices.EqualityOperator(script.dealerHandType, seventhPlayerHandType) &&
-                RuntimeServices.EqualityOperator(script.dealerHandNumber, seventhPlayerHandNumber) ||
+                script.dealerHandType == seventhPlayerHandType &&
+                script.dealerHandNumber == seventhPlayerHandNumber ||
                 script2.thirdPlayerHandType == seventhPlayerHandType &&
                 script2.thirdPlayerHandNumber == seventhPlayerHandNumber ||
                 script3.fourthPlayerHandType == seventhPlayerHandType &&

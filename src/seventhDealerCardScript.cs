@@ -1,6 +1,4 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using Object = System.Object;
 
@@ -202,8 +200,8 @@ public class seventhDealerCardScript : MonoBehaviour
                 script.playerHandNumber == seventhDealerHandNumber ||
                 script.secondplayerHandNumber == seventhDealerHandNumber &&
                 script.secondplayerHandType == seventhDealerHandType ||
-                RuntimeServices.EqualityOperator(script.dealerHandType, seventhDealerHandType) &&
-                RuntimeServices.EqualityOperator(script.dealerHandNumber, seventhDealerHandNumber) ||
+                script.dealerHandType == seventhDealerHandType &&
+                script.dealerHandNumber == seventhDealerHandNumber ||
                 script2.thirdPlayerHandType == seventhDealerHandType &&
                 script2.thirdPlayerHandNumber == seventhDealerHandNumber ||
                 script3.fourthPlayerHandType == seventhDealerHandType &&

@@ -127,7 +127,7 @@ public class sixthCard : MonoBehaviour {
 			// Taken if it matches the player's first five cards, the dealer card in ScriptBJ or
 			// the first dealer card.
 			if (ScriptEyeWantGoldCard.playerHandType == sixthPlayerHandType && ScriptEyeWantGoldCard.playerHandNumber == sixthPlayerHandNumber || ScriptEyeWantGoldCard.secondplayerHandNumber == sixthPlayerHandNumber && ScriptEyeWantGoldCard.secondplayerHandType == sixthPlayerHandType
-				|| (object.Equals(ScriptEyeWantGoldCard.dealerHandType, sixthPlayerHandType) && object.Equals(ScriptEyeWantGoldCard.dealerHandNumber, sixthPlayerHandNumber) || ScriptEyeWantGoldCard3.thirdPlayerHandType == sixthPlayerHandType && ScriptEyeWantGoldCard3.thirdPlayerHandNumber == sixthPlayerHandNumber)
+				|| (ScriptEyeWantGoldCard.dealerHandType == sixthPlayerHandType && ScriptEyeWantGoldCard.dealerHandNumber == sixthPlayerHandNumber || ScriptEyeWantGoldCard3.thirdPlayerHandType == sixthPlayerHandType && ScriptEyeWantGoldCard3.thirdPlayerHandNumber == sixthPlayerHandNumber)
 				|| ScriptEyeWantGoldCard4.fourthPlayerHandType == sixthPlayerHandType && ScriptEyeWantGoldCard4.fourthPlayerHandNumber == sixthPlayerHandNumber
 				|| ScriptEyeWantGoldCard5.fifthPlayerHandType == sixthPlayerHandType && ScriptEyeWantGoldCard5.fifthPlayerHandNumber == sixthPlayerHandNumber
 				|| ScriptEyeWantGoldCardDealer.firstDealerHandType == sixthPlayerHandType && ScriptEyeWantGoldCardDealer.firstDealerHandNumber == sixthPlayerHandNumber) {

@@ -131,7 +131,7 @@ public class sixthDealerCardScript : MonoBehaviour {
 		// first to fifth cards.
 		if(sixthDealerHandNumber>0 && sixthDealerHandType>0)
 		if (ScriptEyeWantGoldCard.playerHandType == sixthDealerHandType && ScriptEyeWantGoldCard.playerHandNumber == sixthDealerHandNumber || ScriptEyeWantGoldCard.secondplayerHandNumber == sixthDealerHandNumber && ScriptEyeWantGoldCard.secondplayerHandType == sixthDealerHandType
-		    || (object.Equals(ScriptEyeWantGoldCard.dealerHandType, sixthDealerHandType) && object.Equals(ScriptEyeWantGoldCard.dealerHandNumber, sixthDealerHandNumber) || ScriptEyeWantGoldCard3.thirdPlayerHandType == sixthDealerHandType && ScriptEyeWantGoldCard3.thirdPlayerHandNumber == sixthDealerHandNumber)
+		    || (ScriptEyeWantGoldCard.dealerHandType == sixthDealerHandType && ScriptEyeWantGoldCard.dealerHandNumber == sixthDealerHandNumber || ScriptEyeWantGoldCard3.thirdPlayerHandType == sixthDealerHandType && ScriptEyeWantGoldCard3.thirdPlayerHandNumber == sixthDealerHandNumber)
 		    || (ScriptEyeWantGoldCard4.fourthPlayerHandType == sixthDealerHandType && ScriptEyeWantGoldCard4.fourthPlayerHandNumber == sixthDealerHandNumber
 		    ||  ScriptEyeWantGoldCard5.fifthPlayerHandNumber == sixthDealerHandNumber  && ScriptEyeWantGoldCard5.fifthPlayerHandType == sixthDealerHandType
 		    ||  ScriptEyeWantGoldCard6.sixthPlayerHandNumber == sixthDealerHandNumber && ScriptEyeWantGoldCard6.sixthPlayerHandType == sixthDealerHandType || ScriptEyeWantGoldCard7.seventhPlayerHandType == sixthDealerHandType && ScriptEyeWantGoldCard7.seventhPlayerHandNumber == sixthDealerHandNumber
