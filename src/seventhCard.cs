@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Object = System.Object;
 
 /// <summary>
 /// Deals the player's seventh card. A card is placed once per round, and only after its suit and
@@ -208,7 +207,7 @@ public class seventhCard : MonoBehaviour
         if (makeThePlayerSeventhCard)
         {
             // Placed relative to this object: 6.2 units along x, 1 up, and 0.2 along z.
-            seventhClone = (GameObject) UnityEngine.Object.Instantiate(cardSeventh,
+            seventhClone = (GameObject) Instantiate(cardSeventh,
                 new Vector3(transform.position.x + 6.2f, transform.position.y + 1, transform.position.z + 0.2f),
                 Quaternion.identity);
             makeThePlayerSeventhCard = false;
@@ -241,7 +240,7 @@ public class seventhCard : MonoBehaviour
                 // Removes a seventh card already placed under Unity's default clone name, then
                 // forces a redraw. If none exists, Find returns null and nothing is destroyed.
                 GameObject seventhCard = GameObject.Find("seventhCard(Clone)");
-                UnityEngine.Object.Destroy(seventhCard);
+                Destroy(seventhCard);
                 isNotCrated = false;
                 MakeThe7th = true;
             }

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Object = System.Object;
 
 /// <summary>
 /// Deals the dealer's seventh card. Unlike the player script, it checks the draw against every
@@ -230,7 +229,7 @@ public class seventhDealerCardScript : MonoBehaviour
                 // draws again, and clears isNotCrated so that the new card is made.
                 Debug.Log("the same");
                 GameObject seventhCardDealer = GameObject.Find("seventhCardDealer(Clone)");
-                UnityEngine.Object.Destroy(seventhCardDealer);
+                Destroy(seventhCardDealer);
                 isNotCrated = false;
                 MakeThe7th = true;
             }
@@ -245,7 +244,7 @@ public class seventhDealerCardScript : MonoBehaviour
         {
             // Placed 6.2 along x, 0.93 up, and 3 along z from this object, which sets it apart
             // from the player's row.
-            seventhDealerCard = (GameObject) UnityEngine.Object.Instantiate(cardDealerSeventh,
+            seventhDealerCard = (GameObject) Instantiate(cardDealerSeventh,
                 new Vector3(transform.position.x + 6.2f, transform.position.y + 0.93f, transform.position.z + 3),
                 Quaternion.identity);
             // Blocks repeat creation, since the check above passes again on every following frame.
