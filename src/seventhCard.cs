@@ -156,13 +156,13 @@ public class seventhCard : MonoBehaviour
     {
         // This runs every frame. It needs an object named "BG" that carries every card script used
         // in the check, or the casts below are null and the check throws.
-        GameObject obj = GameObject.Find("BG");
-        ScriptBJ script = (ScriptBJ) obj.GetComponent(typeof(ScriptBJ));
-        thirdCardScript script2 = (thirdCardScript) obj.GetComponent(typeof(thirdCardScript));
-        fourthCard script3 = (fourthCard) obj.GetComponent(typeof(fourthCard));
-        fifthCard script4 = (fifthCard) obj.GetComponent(typeof(fifthCard));
-        sixthCard script5 = (sixthCard) obj.GetComponent(typeof(sixthCard));
-        firstDealerCard script6 = (firstDealerCard) obj.GetComponent(typeof(firstDealerCard));
+        GameObject BG = GameObject.Find("BG");
+        ScriptBJ scriptBJ = (ScriptBJ) BG.GetComponent(typeof(ScriptBJ));
+        thirdCardScript thirdCardScript = (thirdCardScript) BG.GetComponent(typeof(thirdCardScript));
+        fourthCard fourthCard = (fourthCard) BG.GetComponent(typeof(fourthCard));
+        fifthCard fifthCard = (fifthCard) BG.GetComponent(typeof(fifthCard));
+        sixthCard sixthCard = (sixthCard) BG.GetComponent(typeof(sixthCard));
+        firstDealerCard firstDealerCard = (firstDealerCard) BG.GetComponent(typeof(firstDealerCard));
         // True only on the frame of a fresh draw. The duplicate check below therefore runs once
         // per draw, not every frame.
         bool makeCard = false;
@@ -219,22 +219,22 @@ public class seventhCard : MonoBehaviour
             // Compares the draw with the player's first six cards and the dealer's known cards. A
             // match on both suit and rank counts as the same card. && binds tighter than ||, so
             // each pair is tested on its own.
-            if (script.playerHandType == seventhPlayerHandType &&
-                script.playerHandNumber == seventhPlayerHandNumber ||
-                script.secondplayerHandNumber == seventhPlayerHandNumber &&
-                script.secondplayerHandType == seventhPlayerHandType ||
-                script.dealerHandType == seventhPlayerHandType &&
-                script.dealerHandNumber == seventhPlayerHandNumber ||
-                script2.thirdPlayerHandType == seventhPlayerHandType &&
-                script2.thirdPlayerHandNumber == seventhPlayerHandNumber ||
-                script3.fourthPlayerHandType == seventhPlayerHandType &&
-                script3.fourthPlayerHandNumber == seventhPlayerHandNumber ||
-                script4.fifthPlayerHandNumber == seventhPlayerHandNumber &&
-                script4.fifthPlayerHandType == seventhPlayerHandType ||
-                script5.sixthPlayerHandNumber == seventhPlayerHandNumber &&
-                script5.sixthPlayerHandType == seventhPlayerHandType ||
-                (script6.firstDealerHandType == seventhPlayerHandType &&
-                    script6.firstDealerHandNumber == seventhPlayerHandNumber))
+            if (scriptBJ.playerHandType == seventhPlayerHandType &&
+                scriptBJ.playerHandNumber == seventhPlayerHandNumber ||
+                scriptBJ.secondplayerHandNumber == seventhPlayerHandNumber &&
+                scriptBJ.secondplayerHandType == seventhPlayerHandType ||
+                scriptBJ.dealerHandType == seventhPlayerHandType &&
+                scriptBJ.dealerHandNumber == seventhPlayerHandNumber ||
+                thirdCardScript.thirdPlayerHandType == seventhPlayerHandType &&
+                thirdCardScript.thirdPlayerHandNumber == seventhPlayerHandNumber ||
+                fourthCard.fourthPlayerHandType == seventhPlayerHandType &&
+                fourthCard.fourthPlayerHandNumber == seventhPlayerHandNumber ||
+                fifthCard.fifthPlayerHandNumber == seventhPlayerHandNumber &&
+                fifthCard.fifthPlayerHandType == seventhPlayerHandType ||
+                sixthCard.sixthPlayerHandNumber == seventhPlayerHandNumber &&
+                sixthCard.sixthPlayerHandType == seventhPlayerHandType ||
+                (firstDealerCard.firstDealerHandType == seventhPlayerHandType &&
+                    firstDealerCard.firstDealerHandNumber == seventhPlayerHandNumber))
             {
                 Debug.Log("the same");
                 // Removes a seventh card already placed under Unity's default clone name, then

@@ -147,19 +147,19 @@ public class seventhDealerCardScript : MonoBehaviour
     {
         // Every card script is fetched from the "BG" object each frame. All of them must be
         // present, because the check dereferences each one.
-        GameObject obj = GameObject.Find("BG");
-        ScriptBJ script = (ScriptBJ) obj.GetComponent(typeof(ScriptBJ));
-        thirdCardScript script2 = (thirdCardScript) obj.GetComponent(typeof(thirdCardScript));
-        fourthCard script3 = (fourthCard) obj.GetComponent(typeof(fourthCard));
-        fifthCard script4 = (fifthCard) obj.GetComponent(typeof(fifthCard));
-        sixthCard script5 = (sixthCard) obj.GetComponent(typeof(sixthCard));
-        seventhCard script6 = (seventhCard) obj.GetComponent(typeof(seventhCard));
-        thirdCardDealerScript script7 = (thirdCardDealerScript) obj.GetComponent(typeof(thirdCardDealerScript));
-        fourthDealerCardScript script8 = (fourthDealerCardScript) obj.GetComponent(typeof(fourthDealerCardScript));
-        fifthDealerCardScript script9 = (fifthDealerCardScript) obj.GetComponent(typeof(fifthDealerCardScript));
-        sixthDealerCardScript script10 = (sixthDealerCardScript) obj.GetComponent(typeof(sixthDealerCardScript));
-        secondCardDealerScript script11 = (secondCardDealerScript) obj.GetComponent(typeof(secondCardDealerScript));
-        firstDealerCard script12 = (firstDealerCard) obj.GetComponent(typeof(firstDealerCard));
+        GameObject BG = GameObject.Find("BG");
+        ScriptBJ scriptBJ = (ScriptBJ) BG.GetComponent(typeof(ScriptBJ));
+        thirdCardScript thirdCardScript = (thirdCardScript) BG.GetComponent(typeof(thirdCardScript));
+        fourthCard fourthCard = (fourthCard) BG.GetComponent(typeof(fourthCard));
+        fifthCard fifthCard = (fifthCard) BG.GetComponent(typeof(fifthCard));
+        sixthCard sixthCard = (sixthCard) BG.GetComponent(typeof(sixthCard));
+        seventhCard seventhCard = (seventhCard) BG.GetComponent(typeof(seventhCard));
+        thirdCardDealerScript thirdCardDealerScript = (thirdCardDealerScript) BG.GetComponent(typeof(thirdCardDealerScript));
+        fourthDealerCardScript fourthDealerCardScript = (fourthDealerCardScript) BG.GetComponent(typeof(fourthDealerCardScript));
+        fifthDealerCardScript fifthDealerCardScript = (fifthDealerCardScript) BG.GetComponent(typeof(fifthDealerCardScript));
+        sixthDealerCardScript sixthDealerCardScript = (sixthDealerCardScript) BG.GetComponent(typeof(sixthDealerCardScript));
+        secondCardDealerScript secondCardDealerScript = (secondCardDealerScript) BG.GetComponent(typeof(secondCardDealerScript));
+        firstDealerCard firstDealerCard = (firstDealerCard) BG.GetComponent(typeof(firstDealerCard));
         // There is no one-frame gate here, so the check below runs on every frame once a draw
         // exists, not only on the frame of the draw.
         if (MakeThe7th)
@@ -195,34 +195,34 @@ public class seventhDealerCardScript : MonoBehaviour
             // A card counts as taken when both its suit and rank equal this draw. Besides the
             // player's cards, this covers the first to sixth dealer cards held in ScriptBJ and the
             // dealer scripts.
-            if (script.playerHandType == seventhDealerHandType &&
-                script.playerHandNumber == seventhDealerHandNumber ||
-                script.secondplayerHandNumber == seventhDealerHandNumber &&
-                script.secondplayerHandType == seventhDealerHandType ||
-                script.dealerHandType == seventhDealerHandType &&
-                script.dealerHandNumber == seventhDealerHandNumber ||
-                script2.thirdPlayerHandType == seventhDealerHandType &&
-                script2.thirdPlayerHandNumber == seventhDealerHandNumber ||
-                script3.fourthPlayerHandType == seventhDealerHandType &&
-                script3.fourthPlayerHandNumber == seventhDealerHandNumber ||
-                script4.fifthPlayerHandNumber == seventhDealerHandNumber &&
-                script4.fifthPlayerHandType == seventhDealerHandType ||
-                script5.sixthPlayerHandNumber == seventhDealerHandNumber &&
-                script5.sixthPlayerHandType == seventhDealerHandType ||
-                script6.seventhPlayerHandType == seventhDealerHandType &&
-                script6.seventhPlayerHandNumber == seventhDealerHandNumber ||
-                script7.thirdDealerHandType == seventhDealerHandType &&
-                script7.thirdDealerHandNumber == seventhDealerHandNumber ||
-                script8.fourthDealerHandNumber == seventhDealerHandNumber &&
-                script8.fourthDealerHandType == seventhDealerHandType ||
-                script9.fifthDealerHandNumber == seventhDealerHandNumber &&
-                script9.fifthDealerHandType == seventhDealerHandType ||
-                script10.sixthDealerHandNumber == seventhDealerHandNumber &&
-                script10.sixthDealerHandType == seventhDealerHandType ||
-                script11.secondDealerHandType == seventhDealerHandType &&
-                script11.secondDealerHandNumber == seventhDealerHandNumber ||
-                (script12.firstDealerHandType == seventhDealerHandType &&
-                    script12.firstDealerHandNumber == seventhDealerHandNumber))
+            if (scriptBJ.playerHandType == seventhDealerHandType &&
+                scriptBJ.playerHandNumber == seventhDealerHandNumber ||
+                scriptBJ.secondplayerHandNumber == seventhDealerHandNumber &&
+                scriptBJ.secondplayerHandType == seventhDealerHandType ||
+                scriptBJ.dealerHandType == seventhDealerHandType &&
+                scriptBJ.dealerHandNumber == seventhDealerHandNumber ||
+                thirdCardScript.thirdPlayerHandType == seventhDealerHandType &&
+                thirdCardScript.thirdPlayerHandNumber == seventhDealerHandNumber ||
+                fourthCard.fourthPlayerHandType == seventhDealerHandType &&
+                fourthCard.fourthPlayerHandNumber == seventhDealerHandNumber ||
+                fifthCard.fifthPlayerHandNumber == seventhDealerHandNumber &&
+                fifthCard.fifthPlayerHandType == seventhDealerHandType ||
+                sixthCard.sixthPlayerHandNumber == seventhDealerHandNumber &&
+                sixthCard.sixthPlayerHandType == seventhDealerHandType ||
+                seventhCard.seventhPlayerHandType == seventhDealerHandType &&
+                seventhCard.seventhPlayerHandNumber == seventhDealerHandNumber ||
+                thirdCardDealerScript.thirdDealerHandType == seventhDealerHandType &&
+                thirdCardDealerScript.thirdDealerHandNumber == seventhDealerHandNumber ||
+                fourthDealerCardScript.fourthDealerHandNumber == seventhDealerHandNumber &&
+                fourthDealerCardScript.fourthDealerHandType == seventhDealerHandType ||
+                fifthDealerCardScript.fifthDealerHandNumber == seventhDealerHandNumber &&
+                fifthDealerCardScript.fifthDealerHandType == seventhDealerHandType ||
+                sixthDealerCardScript.sixthDealerHandNumber == seventhDealerHandNumber &&
+                sixthDealerCardScript.sixthDealerHandType == seventhDealerHandType ||
+                secondCardDealerScript.secondDealerHandType == seventhDealerHandType &&
+                secondCardDealerScript.secondDealerHandNumber == seventhDealerHandNumber ||
+                (firstDealerCard.firstDealerHandType == seventhDealerHandType &&
+                    firstDealerCard.firstDealerHandNumber == seventhDealerHandNumber))
             {
                 // Because this check repeats every frame, a later card elsewhere that equals this
                 // one also lands here. That destroys the placed dealer card by its clone name and
