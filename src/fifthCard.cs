@@ -76,11 +76,11 @@ public class fifthCard : MonoBehaviour {
 	
 	void Update () {
 		// These lookups run on every frame, not only when a card is dealt.
-		var findPlayerScriptIwant = GameObject.Find("BG");
-		var ScriptEyeWantGoldCard= findPlayerScriptIwant.GetComponent(typeof(ScriptBJ)) as ScriptBJ;
-		var ScriptEyeWantGoldCard3= findPlayerScriptIwant.GetComponent(typeof(thirdCardScript)) as thirdCardScript;
-		var ScriptEyeWantGoldCard4= findPlayerScriptIwant.GetComponent(typeof(fourthCard)) as fourthCard;
-		var ScriptEyeWantGoldCardDealer = findPlayerScriptIwant.GetComponent(typeof(firstDealerCard)) as firstDealerCard;
+		var BG = GameObject.Find("BG");
+		var scriptBJ= BG.GetComponent(typeof(ScriptBJ)) as ScriptBJ;
+		var thirdCardScript= BG.GetComponent(typeof(thirdCardScript)) as thirdCardScript;
+		var fourthCard= BG.GetComponent(typeof(fourthCard)) as fourthCard;
+		var firstDealerCard = BG.GetComponent(typeof(firstDealerCard)) as firstDealerCard;
 		// Limits the duplicate test below to the frame in which the values were drawn, so a card
 		// that is already placed is not compared again on later frames.
 		bool isNewCardExtracted = false;
@@ -142,10 +142,10 @@ public class fifthCard : MonoBehaviour {
 		if (isNewCardExtracted == true) {
 			// A drawn card counts as taken if its suit and rank both match the player's first,
 			// second, third or fourth card, the dealer card in ScriptBJ, or the first dealer card.
-			if (ScriptEyeWantGoldCard.playerHandType == fifthPlayerHandType && ScriptEyeWantGoldCard.playerHandNumber == fifthPlayerHandNumber || ScriptEyeWantGoldCard.secondplayerHandNumber == fifthPlayerHandNumber && ScriptEyeWantGoldCard.secondplayerHandType == fifthPlayerHandType 
-				|| (ScriptEyeWantGoldCard.dealerHandType == fifthPlayerHandType && ScriptEyeWantGoldCard.dealerHandNumber == fifthPlayerHandNumber || ScriptEyeWantGoldCard3.thirdPlayerHandType == fifthPlayerHandType && ScriptEyeWantGoldCard3.thirdPlayerHandNumber == fifthPlayerHandNumber)
-				|| ScriptEyeWantGoldCard4.fourthPlayerHandType == fifthPlayerHandType && ScriptEyeWantGoldCard4.fourthPlayerHandNumber == fifthPlayerHandNumber
-				|| ScriptEyeWantGoldCardDealer.firstDealerHandType == fifthPlayerHandType && ScriptEyeWantGoldCardDealer.firstDealerHandNumber == fifthPlayerHandNumber) {
+			if (scriptBJ.playerHandType == fifthPlayerHandType && scriptBJ.playerHandNumber == fifthPlayerHandNumber || scriptBJ.secondplayerHandNumber == fifthPlayerHandNumber && scriptBJ.secondplayerHandType == fifthPlayerHandType 
+				|| (scriptBJ.dealerHandType == fifthPlayerHandType && scriptBJ.dealerHandNumber == fifthPlayerHandNumber || thirdCardScript.thirdPlayerHandType == fifthPlayerHandType && thirdCardScript.thirdPlayerHandNumber == fifthPlayerHandNumber)
+				|| fourthCard.fourthPlayerHandType == fifthPlayerHandType && fourthCard.fourthPlayerHandNumber == fifthPlayerHandNumber
+				|| firstDealerCard.firstDealerHandType == fifthPlayerHandType && firstDealerCard.firstDealerHandNumber == fifthPlayerHandNumber) {
 				Debug.Log("the same");
 
 				// Removes any placed fifth card by its clone name before the redraw, so the

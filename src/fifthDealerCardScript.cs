@@ -77,17 +77,17 @@ public class fifthDealerCardScript : MonoBehaviour {
 	
 	void Update () {
 		// All ten lookups repeat on every frame.
-		var findPlayerScriptIwant = GameObject.Find("BG");
-		var ScriptEyeWantGoldCard = findPlayerScriptIwant.GetComponent(typeof(ScriptBJ)) as ScriptBJ;
-		var ScriptEyeWantGoldCard3 = findPlayerScriptIwant.GetComponent(typeof(thirdCardScript)) as thirdCardScript;
-		var ScriptEyeWantGoldCard4 = findPlayerScriptIwant.GetComponent(typeof(fourthCard)) as fourthCard;
-		var ScriptEyeWantGoldCard5 = findPlayerScriptIwant.GetComponent(typeof(fifthCard)) as fifthCard;
-		var ScriptEyeWantGoldCard6 = findPlayerScriptIwant.GetComponent(typeof(sixthCard)) as sixthCard;
-		var ScriptEyeWantGoldCard7 = findPlayerScriptIwant.GetComponent(typeof(seventhCard)) as seventhCard;
-		var ScriptEyeWantGoldCardDealer3 = findPlayerScriptIwant.GetComponent(typeof(thirdCardDealerScript)) as thirdCardDealerScript;
-		var ScriptEyeWantGoldCardDealer4 = findPlayerScriptIwant.GetComponent(typeof(fourthDealerCardScript)) as fourthDealerCardScript;
-		var ScriptEyeWantGoldCardDealer = findPlayerScriptIwant.GetComponent(typeof(secondCardDealerScript)) as secondCardDealerScript;
-		var ScriptEyeWantGoldCardDealer1 = findPlayerScriptIwant.GetComponent(typeof(firstDealerCard)) as firstDealerCard;
+		var BG = GameObject.Find("BG");
+		var scriptBJ = BG.GetComponent(typeof(ScriptBJ)) as ScriptBJ;
+		var thirdCardScript = BG.GetComponent(typeof(thirdCardScript)) as thirdCardScript;
+		var fourthCard = BG.GetComponent(typeof(fourthCard)) as fourthCard;
+		var fifthCard = BG.GetComponent(typeof(fifthCard)) as fifthCard;
+		var sixthCard = BG.GetComponent(typeof(sixthCard)) as sixthCard;
+		var seventhCard = BG.GetComponent(typeof(seventhCard)) as seventhCard;
+		var thirdCardDealerScript = BG.GetComponent(typeof(thirdCardDealerScript)) as thirdCardDealerScript;
+		var fourthDealerCardScript = BG.GetComponent(typeof(fourthDealerCardScript)) as fourthDealerCardScript;
+		var secondCardDealerScript = BG.GetComponent(typeof(secondCardDealerScript)) as secondCardDealerScript;
+		var firstDealerCard = BG.GetComponent(typeof(firstDealerCard)) as firstDealerCard;
 
 
 		
@@ -142,15 +142,15 @@ public class fifthDealerCardScript : MonoBehaviour {
 		// Skips the test until both suit and rank are set, so the starting 0 values cannot match
 		// an empty slot in another script that also holds 0.
 		if(fifthDealerHandNumber>0 && fifthDealerHandType>0)
-		if (ScriptEyeWantGoldCard.playerHandType == fifthDealerHandType && ScriptEyeWantGoldCard.playerHandNumber == fifthDealerHandNumber || ScriptEyeWantGoldCard.secondplayerHandNumber == fifthDealerHandNumber && ScriptEyeWantGoldCard.secondplayerHandType == fifthDealerHandType  
-		    || (ScriptEyeWantGoldCard.dealerHandType == fifthDealerHandType && ScriptEyeWantGoldCard.dealerHandNumber == fifthDealerHandNumber || ScriptEyeWantGoldCard3.thirdPlayerHandType == fifthDealerHandType && ScriptEyeWantGoldCard3.thirdPlayerHandNumber == fifthDealerHandNumber)
-		    || (ScriptEyeWantGoldCard4.fourthPlayerHandType == fifthDealerHandType && ScriptEyeWantGoldCard4.fourthPlayerHandNumber == fifthDealerHandNumber 
-		    ||  ScriptEyeWantGoldCard5.fifthPlayerHandNumber == fifthDealerHandNumber  && ScriptEyeWantGoldCard5.fifthPlayerHandType == fifthDealerHandType 
-		    ||  ScriptEyeWantGoldCard6.sixthPlayerHandNumber == fifthDealerHandNumber && ScriptEyeWantGoldCard6.sixthPlayerHandType == fifthDealerHandType || ScriptEyeWantGoldCard7.seventhPlayerHandType == fifthDealerHandType && ScriptEyeWantGoldCard7.seventhPlayerHandNumber == fifthDealerHandNumber
-		        || ScriptEyeWantGoldCardDealer3.thirdDealerHandType == fifthDealerHandType && ScriptEyeWantGoldCardDealer3.thirdDealerHandNumber == fifthDealerHandNumber
-		        || ScriptEyeWantGoldCardDealer4.fourthDealerHandNumber == fifthDealerHandNumber  && ScriptEyeWantGoldCardDealer4.fourthDealerHandType == fifthDealerHandType
-		        || ScriptEyeWantGoldCardDealer.secondDealerHandType == fifthDealerHandType && ScriptEyeWantGoldCardDealer.secondDealerHandNumber == fifthDealerHandNumber
-		        || ScriptEyeWantGoldCardDealer1.firstDealerHandType == fifthDealerHandType && ScriptEyeWantGoldCardDealer1.firstDealerHandNumber == fifthDealerHandNumber)){
+		if (scriptBJ.playerHandType == fifthDealerHandType && scriptBJ.playerHandNumber == fifthDealerHandNumber || scriptBJ.secondplayerHandNumber == fifthDealerHandNumber && scriptBJ.secondplayerHandType == fifthDealerHandType  
+		    || (scriptBJ.dealerHandType == fifthDealerHandType && scriptBJ.dealerHandNumber == fifthDealerHandNumber || thirdCardScript.thirdPlayerHandType == fifthDealerHandType && thirdCardScript.thirdPlayerHandNumber == fifthDealerHandNumber)
+		    || (fourthCard.fourthPlayerHandType == fifthDealerHandType && fourthCard.fourthPlayerHandNumber == fifthDealerHandNumber 
+		    ||  fifthCard.fifthPlayerHandNumber == fifthDealerHandNumber  && fifthCard.fifthPlayerHandType == fifthDealerHandType 
+		    ||  sixthCard.sixthPlayerHandNumber == fifthDealerHandNumber && sixthCard.sixthPlayerHandType == fifthDealerHandType || seventhCard.seventhPlayerHandType == fifthDealerHandType && seventhCard.seventhPlayerHandNumber == fifthDealerHandNumber
+		        || thirdCardDealerScript.thirdDealerHandType == fifthDealerHandType && thirdCardDealerScript.thirdDealerHandNumber == fifthDealerHandNumber
+		        || fourthDealerCardScript.fourthDealerHandNumber == fifthDealerHandNumber  && fourthDealerCardScript.fourthDealerHandType == fifthDealerHandType
+		        || secondCardDealerScript.secondDealerHandType == fifthDealerHandType && secondCardDealerScript.secondDealerHandNumber == fifthDealerHandNumber
+		        || firstDealerCard.firstDealerHandType == fifthDealerHandType && firstDealerCard.firstDealerHandNumber == fifthDealerHandNumber)){
 				// A match destroys the placed card by its clone name and requests a redraw for the
 				// next frame. isNotCrated is cleared with it, so the redraw is placed in its stead.
 				Debug.Log("the same");

@@ -71,12 +71,12 @@ public class sixthCard : MonoBehaviour {
 	}
 
 	void Update () {
-		var findPlayerScriptIwant = GameObject.Find("BG");
-		var ScriptEyeWantGoldCard= findPlayerScriptIwant.GetComponent(typeof(ScriptBJ)) as ScriptBJ;
-		var ScriptEyeWantGoldCard3= findPlayerScriptIwant.GetComponent(typeof(thirdCardScript)) as thirdCardScript;
-		var ScriptEyeWantGoldCard4= findPlayerScriptIwant.GetComponent(typeof(fourthCard)) as fourthCard;
-		var ScriptEyeWantGoldCard5= findPlayerScriptIwant.GetComponent(typeof(fifthCard)) as fifthCard;
-		var ScriptEyeWantGoldCardDealer = findPlayerScriptIwant.GetComponent(typeof(firstDealerCard)) as firstDealerCard;
+		var BG = GameObject.Find("BG");
+		var scriptBJ= BG.GetComponent(typeof(ScriptBJ)) as ScriptBJ;
+		var thirdCardScript= BG.GetComponent(typeof(thirdCardScript)) as thirdCardScript;
+		var fourthCard= BG.GetComponent(typeof(fourthCard)) as fourthCard;
+		var fifthCard= BG.GetComponent(typeof(fifthCard)) as fifthCard;
+		var firstDealerCard = BG.GetComponent(typeof(firstDealerCard)) as firstDealerCard;
 		bool isNewCardExtracted = false;
 
 		if(MakeThe6th == true){
@@ -126,11 +126,11 @@ public class sixthCard : MonoBehaviour {
 		if (isNewCardExtracted == true) {
 			// Taken if it matches the player's first five cards, the dealer card in ScriptBJ or
 			// the first dealer card.
-			if (ScriptEyeWantGoldCard.playerHandType == sixthPlayerHandType && ScriptEyeWantGoldCard.playerHandNumber == sixthPlayerHandNumber || ScriptEyeWantGoldCard.secondplayerHandNumber == sixthPlayerHandNumber && ScriptEyeWantGoldCard.secondplayerHandType == sixthPlayerHandType
-				|| (ScriptEyeWantGoldCard.dealerHandType == sixthPlayerHandType && ScriptEyeWantGoldCard.dealerHandNumber == sixthPlayerHandNumber || ScriptEyeWantGoldCard3.thirdPlayerHandType == sixthPlayerHandType && ScriptEyeWantGoldCard3.thirdPlayerHandNumber == sixthPlayerHandNumber)
-				|| ScriptEyeWantGoldCard4.fourthPlayerHandType == sixthPlayerHandType && ScriptEyeWantGoldCard4.fourthPlayerHandNumber == sixthPlayerHandNumber
-				|| ScriptEyeWantGoldCard5.fifthPlayerHandType == sixthPlayerHandType && ScriptEyeWantGoldCard5.fifthPlayerHandNumber == sixthPlayerHandNumber
-				|| ScriptEyeWantGoldCardDealer.firstDealerHandType == sixthPlayerHandType && ScriptEyeWantGoldCardDealer.firstDealerHandNumber == sixthPlayerHandNumber) {
+			if (scriptBJ.playerHandType == sixthPlayerHandType && scriptBJ.playerHandNumber == sixthPlayerHandNumber || scriptBJ.secondplayerHandNumber == sixthPlayerHandNumber && scriptBJ.secondplayerHandType == sixthPlayerHandType
+				|| (scriptBJ.dealerHandType == sixthPlayerHandType && scriptBJ.dealerHandNumber == sixthPlayerHandNumber || thirdCardScript.thirdPlayerHandType == sixthPlayerHandType && thirdCardScript.thirdPlayerHandNumber == sixthPlayerHandNumber)
+				|| fourthCard.fourthPlayerHandType == sixthPlayerHandType && fourthCard.fourthPlayerHandNumber == sixthPlayerHandNumber
+				|| fifthCard.fifthPlayerHandType == sixthPlayerHandType && fifthCard.fifthPlayerHandNumber == sixthPlayerHandNumber
+				|| firstDealerCard.firstDealerHandType == sixthPlayerHandType && firstDealerCard.firstDealerHandNumber == sixthPlayerHandNumber) {
 				Debug.Log("the same");
 				var find6thCard = GameObject.Find ("sixthCard(Clone)");
 				Destroy (find6thCard);

@@ -71,18 +71,18 @@ public class sixthDealerCardScript : MonoBehaviour {
 	}
 
 	void Update () {
-		var findPlayerScriptIwant = GameObject.Find("BG");
-		var ScriptEyeWantGoldCard = findPlayerScriptIwant.GetComponent(typeof(ScriptBJ)) as ScriptBJ;
-		var ScriptEyeWantGoldCard3 = findPlayerScriptIwant.GetComponent(typeof(thirdCardScript)) as thirdCardScript;
-		var ScriptEyeWantGoldCard4 = findPlayerScriptIwant.GetComponent(typeof(fourthCard)) as fourthCard;
-		var ScriptEyeWantGoldCard5 = findPlayerScriptIwant.GetComponent(typeof(fifthCard)) as fifthCard;
-		var ScriptEyeWantGoldCard6 = findPlayerScriptIwant.GetComponent(typeof(sixthCard)) as sixthCard;
-		var ScriptEyeWantGoldCard7 = findPlayerScriptIwant.GetComponent(typeof(seventhCard)) as seventhCard;
-		var ScriptEyeWantGoldCardDealer3 = findPlayerScriptIwant.GetComponent(typeof(thirdCardDealerScript)) as thirdCardDealerScript;
-		var ScriptEyeWantGoldCardDealer4 = findPlayerScriptIwant.GetComponent(typeof(fourthDealerCardScript)) as fourthDealerCardScript;
-		var ScriptEyeWantGoldCardDealer5 = findPlayerScriptIwant.GetComponent(typeof(fifthDealerCardScript)) as fifthDealerCardScript;
-		var ScriptEyeWantGoldCardDealer = findPlayerScriptIwant.GetComponent(typeof(secondCardDealerScript)) as secondCardDealerScript;
-		var ScriptEyeWantGoldCardDealer1 = findPlayerScriptIwant.GetComponent(typeof(firstDealerCard)) as firstDealerCard;
+		var BG = GameObject.Find("BG");
+		var scriptBJ = BG.GetComponent(typeof(ScriptBJ)) as ScriptBJ;
+		var thirdCardScript = BG.GetComponent(typeof(thirdCardScript)) as thirdCardScript;
+		var fourthCard = BG.GetComponent(typeof(fourthCard)) as fourthCard;
+		var fifthCard = BG.GetComponent(typeof(fifthCard)) as fifthCard;
+		var sixthCard = BG.GetComponent(typeof(sixthCard)) as sixthCard;
+		var seventhCard = BG.GetComponent(typeof(seventhCard)) as seventhCard;
+		var thirdCardDealerScript = BG.GetComponent(typeof(thirdCardDealerScript)) as thirdCardDealerScript;
+		var fourthDealerCardScript = BG.GetComponent(typeof(fourthDealerCardScript)) as fourthDealerCardScript;
+		var fifthDealerCardScript = BG.GetComponent(typeof(fifthDealerCardScript)) as fifthDealerCardScript;
+		var secondCardDealerScript = BG.GetComponent(typeof(secondCardDealerScript)) as secondCardDealerScript;
+		var firstDealerCard = BG.GetComponent(typeof(firstDealerCard)) as firstDealerCard;
 
 		if(MakeThe6th == true){
 			extractDealer6Type = Random.value;
@@ -130,16 +130,16 @@ public class sixthDealerCardScript : MonoBehaviour {
 		// Taken if it matches the player's seven cards, the dealer card in ScriptBJ or the dealer's
 		// first to fifth cards.
 		if(sixthDealerHandNumber>0 && sixthDealerHandType>0)
-		if (ScriptEyeWantGoldCard.playerHandType == sixthDealerHandType && ScriptEyeWantGoldCard.playerHandNumber == sixthDealerHandNumber || ScriptEyeWantGoldCard.secondplayerHandNumber == sixthDealerHandNumber && ScriptEyeWantGoldCard.secondplayerHandType == sixthDealerHandType
-		    || (ScriptEyeWantGoldCard.dealerHandType == sixthDealerHandType && ScriptEyeWantGoldCard.dealerHandNumber == sixthDealerHandNumber || ScriptEyeWantGoldCard3.thirdPlayerHandType == sixthDealerHandType && ScriptEyeWantGoldCard3.thirdPlayerHandNumber == sixthDealerHandNumber)
-		    || (ScriptEyeWantGoldCard4.fourthPlayerHandType == sixthDealerHandType && ScriptEyeWantGoldCard4.fourthPlayerHandNumber == sixthDealerHandNumber
-		    ||  ScriptEyeWantGoldCard5.fifthPlayerHandNumber == sixthDealerHandNumber  && ScriptEyeWantGoldCard5.fifthPlayerHandType == sixthDealerHandType
-		    ||  ScriptEyeWantGoldCard6.sixthPlayerHandNumber == sixthDealerHandNumber && ScriptEyeWantGoldCard6.sixthPlayerHandType == sixthDealerHandType || ScriptEyeWantGoldCard7.seventhPlayerHandType == sixthDealerHandType && ScriptEyeWantGoldCard7.seventhPlayerHandNumber == sixthDealerHandNumber
-		        || ScriptEyeWantGoldCardDealer3.thirdDealerHandType == sixthDealerHandType && ScriptEyeWantGoldCardDealer3.thirdDealerHandNumber == sixthDealerHandNumber
-		        || ScriptEyeWantGoldCardDealer4.fourthDealerHandNumber == sixthDealerHandNumber  && ScriptEyeWantGoldCardDealer4.fourthDealerHandType == sixthDealerHandType
-		        || ScriptEyeWantGoldCardDealer5.fifthDealerHandNumber == sixthDealerHandNumber  && ScriptEyeWantGoldCardDealer5.fifthDealerHandType == sixthDealerHandType
-		        || ScriptEyeWantGoldCardDealer.secondDealerHandType == sixthDealerHandType && ScriptEyeWantGoldCardDealer.secondDealerHandNumber == sixthDealerHandNumber
-		        || ScriptEyeWantGoldCardDealer1.firstDealerHandType == sixthDealerHandType && ScriptEyeWantGoldCardDealer1.firstDealerHandNumber == sixthDealerHandNumber)){
+		if (scriptBJ.playerHandType == sixthDealerHandType && scriptBJ.playerHandNumber == sixthDealerHandNumber || scriptBJ.secondplayerHandNumber == sixthDealerHandNumber && scriptBJ.secondplayerHandType == sixthDealerHandType
+		    || (scriptBJ.dealerHandType == sixthDealerHandType && scriptBJ.dealerHandNumber == sixthDealerHandNumber || thirdCardScript.thirdPlayerHandType == sixthDealerHandType && thirdCardScript.thirdPlayerHandNumber == sixthDealerHandNumber)
+		    || (fourthCard.fourthPlayerHandType == sixthDealerHandType && fourthCard.fourthPlayerHandNumber == sixthDealerHandNumber
+		    ||  fifthCard.fifthPlayerHandNumber == sixthDealerHandNumber  && fifthCard.fifthPlayerHandType == sixthDealerHandType
+		    ||  sixthCard.sixthPlayerHandNumber == sixthDealerHandNumber && sixthCard.sixthPlayerHandType == sixthDealerHandType || seventhCard.seventhPlayerHandType == sixthDealerHandType && seventhCard.seventhPlayerHandNumber == sixthDealerHandNumber
+		        || thirdCardDealerScript.thirdDealerHandType == sixthDealerHandType && thirdCardDealerScript.thirdDealerHandNumber == sixthDealerHandNumber
+		        || fourthDealerCardScript.fourthDealerHandNumber == sixthDealerHandNumber  && fourthDealerCardScript.fourthDealerHandType == sixthDealerHandType
+		        || fifthDealerCardScript.fifthDealerHandNumber == sixthDealerHandNumber  && fifthDealerCardScript.fifthDealerHandType == sixthDealerHandType
+		        || secondCardDealerScript.secondDealerHandType == sixthDealerHandType && secondCardDealerScript.secondDealerHandNumber == sixthDealerHandNumber
+		        || firstDealerCard.firstDealerHandType == sixthDealerHandType && firstDealerCard.firstDealerHandNumber == sixthDealerHandNumber)){
 				Debug.Log("the same");
 				var find6thCardDealer = GameObject.Find ("sixthCardDealer(Clone)");
 				Destroy (find6thCardDealer);
