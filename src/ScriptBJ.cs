@@ -99,7 +99,6 @@ public class ScriptBJ : MonoBehaviour
         // Update is one state machine spread over frames. A bet draws the values, the first card
         // is placed, the cards are compared, and on a match they are removed and a new draw is
         // requested for the next frame.
-        bool cc = true;
         if (isClickedBet)
         {
             // These four values are drawn together, but the ranges below turn them into suits 1 to
@@ -549,8 +548,7 @@ public class ScriptBJ : MonoBehaviour
 
         //positioning of the second card
         GameObject prefab1 = null;
-        // cc is always true, so this only tests the flag.
-        if (makeThePlayerSecondCard == cc) //positioning of the second card
+        if (makeThePlayerSecondCard) //positioning of the second card
         {
             // The second card is placed at this object's x, which puts it 2 units to the right of
             // the first card.

@@ -16,7 +16,7 @@ public class fifthCard : MonoBehaviour {
 	/// </summary>
 	public int fifthPlayerHandType;
 	public int fifthPlayerHandNumber;
-	bool makeThePlayerFifhtCard;
+	bool makeThePlayerFifthCard;
 	public Texture AS;
 	public Texture twoS;
 	public Texture threeS;
@@ -159,7 +159,7 @@ public class fifthCard : MonoBehaviour {
 
 			} else if(isNotCrated == false) {
 				// The card is placed only on the first accepted draw of a round.
-				makeThePlayerFifhtCard = true;	
+				makeThePlayerFifthCard = true;	
 			}
 
 		}
@@ -167,11 +167,11 @@ public class fifthCard : MonoBehaviour {
 		// Null on every frame except the one that places the card, so the face is set once and
 		// later frames return early.
 		GameObject updateFifthOrde = null;
-		if (makeThePlayerFifhtCard == true) {
+		if (makeThePlayerFifthCard == true) {
 			
 				// Placed 4.8 units right of and 1 unit above this object, 0.2 units deeper.
 				updateFifthOrde = Instantiate (cardFifth, new Vector3 (this.transform.position.x +4.8f , this.transform.position.y +1, this.transform.position.z + 0.2f), Quaternion.identity) as GameObject;
-			makeThePlayerFifhtCard = false;
+			makeThePlayerFifthCard = false;
 			isNotCrated = true;
 		}
 

@@ -22,22 +22,21 @@ public class firstDealerCard : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool b=true;
 		bool TheSecondDealerCard=false;
 	// The clone name must match the instantiated prefab's name plus "(Clone)", or the existence
 	// check and the destroy on a duplicate will miss it.
 	GameObject dealer1=GameObject.Find("firstCard DEaler(Clone)");
-		GameObject BQ=GameObject.Find("BG");
+		GameObject BG=GameObject.Find("BG");
 		// This expects an object named "BG" that carries ScriptBJ. The player's first and second
 		// cards are read from it to reject duplicates.
-		ScriptBJ scriptBJ=(ScriptBJ)BQ.GetComponent(typeof(ScriptBJ));
+		ScriptBJ scriptBJ=(ScriptBJ)BG.GetComponent(typeof(ScriptBJ));
 		if(dealer1 !=null)
 			isNotCrated=true;
 		else
 			isNotCrated=false;
 		// The second-card request is decided only in the frame where a new draw starts. Once the
 		// face-down card has been placed, redraws no longer ask for it.
-		if(MakeThe1st==b){
+		if(MakeThe1st){
 			if(isNotCratedTheSecondCard==false)
 				TheSecondDealerCard=true;
 		// Suit and rank come from two independent values, so each of the 52 combinations is

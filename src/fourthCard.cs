@@ -20,18 +20,18 @@ public class fourthCard : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		GameObject BQ=GameObject.Find("BG");
-		ScriptBJ scriptBJ=(ScriptBJ)BQ.GetComponent(typeof(ScriptBJ));
+		GameObject BG=GameObject.Find("BG");
+		ScriptBJ scriptBJ=(ScriptBJ)BG.GetComponent(typeof(ScriptBJ));
 		// thirdCardScript and firstDealerCard must sit on the same "BG" object as ScriptBJ. All of
 		// them are read for the duplicate check.
-		thirdCardScript thirdCardScript=(thirdCardScript)BQ.GetComponent(typeof(thirdCardScript));
-		firstDealerCard firstDealerCard=(firstDealerCard)BQ.GetComponent(typeof(firstDealerCard));
-		bool b=false;
+		thirdCardScript thirdCardScript=(thirdCardScript)BG.GetComponent(typeof(thirdCardScript));
+		firstDealerCard firstDealerCard=(firstDealerCard)BG.GetComponent(typeof(firstDealerCard));
+		bool drawnNow=false;
 		if(MakeThe4th==true)
 		{
 			extractPlayer4Type=Random.value;
 			extractPlayer4Number=Random.value;
-			b=true;
+			drawnNow=true;
 			MakeThe4th=false;
 		}
 		
@@ -91,9 +91,9 @@ public class fourthCard : MonoBehaviour {
 			
 		
 		
-		// The duplicate check runs only in the frame of a draw (b). Unlike the dealer card, stored
-		// values are not rechecked on later frames.
-		if(b==true)
+		// The duplicate check runs only in the frame of a draw (drawnNow). Unlike the dealer card,
+		// stored values are not rechecked on later frames.
+		if(drawnNow==true)
 		{
 			// A draw is rejected if it matches any dealt card: the player's first, second and
 			// third, or the dealer's two. && binds tighter than ||, so each suit and rank pair is

@@ -103,7 +103,7 @@ public class secondCardDealerScript : MonoBehaviour
         seventhCard seventhCard = (seventhCard)BG.GetComponent(typeof(seventhCard));
         // Placeholder object shown before the real second card. It is found by name every frame
         // and destroyed once a card is accepted.
-        GameObject Card1deler = GameObject.Find("secondCard DEalerDelate(Clone)");
+        GameObject faceDownCard = GameObject.Find("secondCard DEalerDelate(Clone)");
         firstDealerCard firstDealerCard = (firstDealerCard)BG.GetComponent(typeof(firstDealerCard));
         // Rolls only when requested, then keeps both values so the same card is re-derived on
         // every frame after.
@@ -175,7 +175,7 @@ public class secondCardDealerScript : MonoBehaviour
                         , new Vector3(transform.position.x, transform.position.y + 1, transform.position.z + 3),
                                                         Quaternion.identity);
                 }
-                Destroy(Card1deler);
+                Destroy(faceDownCard);
                 isNotCrated = true;
             }
         }

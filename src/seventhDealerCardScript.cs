@@ -31,7 +31,7 @@ public class seventhDealerCardScript : MonoBehaviour
     /// </summary>
     public bool isNotCrated;
 
-    private bool makeTheDealerseventhCard;
+    private bool makeTheDealerSeventhCard;
 
     public Texture AS;
 
@@ -235,12 +235,12 @@ public class seventhDealerCardScript : MonoBehaviour
             }
             else if (!isNotCrated)
             {
-                makeTheDealerseventhCard = true;
+                makeTheDealerSeventhCard = true;
             }
         }
 
         GameObject seventhDealerCard = null;
-        if (makeTheDealerseventhCard)
+        if (makeTheDealerSeventhCard)
         {
             // Placed 6.2 along x, 0.93 up, and 3 along z from this object, which sets it apart
             // from the player's row.
@@ -249,7 +249,7 @@ public class seventhDealerCardScript : MonoBehaviour
                 Quaternion.identity);
             // Blocks repeat creation, since the check above passes again on every following frame.
             isNotCrated = true;
-            makeTheDealerseventhCard = false;
+            makeTheDealerSeventhCard = false;
         }
 
         // Textures are applied only on the creation frame, while the local reference is set. Suit
