@@ -166,16 +166,16 @@ public class fifthCard : MonoBehaviour {
 
 		// Null on every frame except the one that places the card, so the face is set once and
 		// later frames return early.
-		GameObject updateFifthOrde = null;
+		GameObject fifthClone = null;
 		if (makeThePlayerFifthCard == true) {
 			
 				// Placed 4.8 units right of and 1 unit above this object, 0.2 units deeper.
-				updateFifthOrde = Instantiate (cardFifth, new Vector3 (this.transform.position.x +4.8f , this.transform.position.y +1, this.transform.position.z + 0.2f), Quaternion.identity) as GameObject;
+				fifthClone = Instantiate (cardFifth, new Vector3 (this.transform.position.x +4.8f , this.transform.position.y +1, this.transform.position.z + 0.2f), Quaternion.identity) as GameObject;
 			makeThePlayerFifthCard = false;
 			isNotCrated = true;
 		}
 
-		if (updateFifthOrde == null)
+		if (fifthClone == null)
 			return;
 
 
@@ -185,61 +185,61 @@ public class fifthCard : MonoBehaviour {
 		// 13 take the two to thirteen pictures.
 		if (fifthPlayerHandType == 1) {
 			if (fifthPlayerHandNumber == 1)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = AS;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = AS;
 			if (fifthPlayerHandNumber == 2)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = twoS;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = twoS;
 			if (fifthPlayerHandNumber == 3)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = threeS;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = threeS;
 			if (fifthPlayerHandNumber == 4)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = fourS;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = fourS;
 			if (fifthPlayerHandNumber == 5)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = fiveS;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = fiveS;
 			if (fifthPlayerHandNumber == 6)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = sixS;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = sixS;
 			if (fifthPlayerHandNumber == 7)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = sevenS;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = sevenS;
 			if (fifthPlayerHandNumber == 8)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = eightS;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = eightS;
 			if (fifthPlayerHandNumber == 9)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = nineS;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = nineS;
 			if (fifthPlayerHandNumber == 10)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = tenS;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = tenS;
 			if (fifthPlayerHandNumber == 11)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = elevenS;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = elevenS;
 			if (fifthPlayerHandNumber == 12)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = twelveS;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = twelveS;
 			if (fifthPlayerHandNumber == 13)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = thirteenS;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = thirteenS;
 
 		}
 				
 		if (fifthPlayerHandType == 2) {
 			if (fifthPlayerHandNumber == 1)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = Ah;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = Ah;
 			if (fifthPlayerHandNumber == 2)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = twoH;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = twoH;
 			if (fifthPlayerHandNumber == 3)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = threeH;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = threeH;
 			if (fifthPlayerHandNumber == 4)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = fourH;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = fourH;
 			if (fifthPlayerHandNumber == 5)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = fiveH;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = fiveH;
 			if (fifthPlayerHandNumber == 6)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = sixH;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = sixH;
 			if (fifthPlayerHandNumber == 7)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = sevenH;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = sevenH;
 			if (fifthPlayerHandNumber == 8)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = eightH;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = eightH;
 			if (fifthPlayerHandNumber == 9)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = nineH;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = nineH;
 			if (fifthPlayerHandNumber == 10)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = tenH;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = tenH;
 			if (fifthPlayerHandNumber == 11)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = elevenH;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = elevenH;
 			if (fifthPlayerHandNumber == 12)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = twelveH;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = twelveH;
 			if (fifthPlayerHandNumber == 13)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = thirteenH;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = thirteenH;
 
 								
 		}
@@ -247,62 +247,62 @@ public class fifthCard : MonoBehaviour {
 
 		if (fifthPlayerHandType == 3) {
 			if (fifthPlayerHandNumber == 1)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = AC;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = AC;
 			if (fifthPlayerHandNumber == 2)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = twoC;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = twoC;
 			if (fifthPlayerHandNumber == 3)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = threeC;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = threeC;
 			if (fifthPlayerHandNumber == 4)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = fourC;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = fourC;
 			if (fifthPlayerHandNumber == 5)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = fiveC;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = fiveC;
 			if (fifthPlayerHandNumber == 6)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = sixC;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = sixC;
 			if (fifthPlayerHandNumber == 7)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = sevenC;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = sevenC;
 			if (fifthPlayerHandNumber == 8)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = eightC;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = eightC;
 			if (fifthPlayerHandNumber == 9)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = nineC;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = nineC;
 			if (fifthPlayerHandNumber == 10)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = tenC;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = tenC;
 			if (fifthPlayerHandNumber == 11)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = elevenC;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = elevenC;
 			if (fifthPlayerHandNumber == 12)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = twelveC;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = twelveC;
 			if (fifthPlayerHandNumber == 13)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = thirteenC;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = thirteenC;
 
 		}
 		
 
 		if (fifthPlayerHandType == 4) {
 			if (fifthPlayerHandNumber == 1)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = AD;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = AD;
 			if (fifthPlayerHandNumber == 2)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = twoD;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = twoD;
 			if (fifthPlayerHandNumber == 3)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = threeD;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = threeD;
 			if (fifthPlayerHandNumber == 4)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = fourD;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = fourD;
 			if (fifthPlayerHandNumber == 5)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = fiveD;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = fiveD;
 			if (fifthPlayerHandNumber == 6)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = sixD;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = sixD;
 			if (fifthPlayerHandNumber == 7)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = sevenD;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = sevenD;
 			if (fifthPlayerHandNumber == 8)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = eightD;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = eightD;
 			if (fifthPlayerHandNumber == 9)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = nineD;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = nineD;
 			if (fifthPlayerHandNumber == 10)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = tenD;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = tenD;
 			if (fifthPlayerHandNumber == 11)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = elevenD;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = elevenD;
 			if (fifthPlayerHandNumber == 12)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = twelveD;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = twelveD;
 			if (fifthPlayerHandNumber == 13)
-				updateFifthOrde.GetComponent<Renderer> ().material.mainTexture = thirteenD;
+				fifthClone.GetComponent<Renderer> ().material.mainTexture = thirteenD;
 
 											
 		}

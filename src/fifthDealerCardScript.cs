@@ -168,19 +168,19 @@ public class fifthDealerCardScript : MonoBehaviour {
 		
 		
 		// Null on every frame except the placing one, so the face picture is set only once.
-		GameObject updatefifthDealerOrder = null;
+		GameObject fifthDealerCard = null;
 		
 		if (makeTheDealerFifthCard == true) {
 			
 			
 			// Placed 4.8 units right of and 0.98 units above this object, 3 units deeper, which
 			// puts it 2.8 units beyond the player's fifth card.
-			updatefifthDealerOrder = Instantiate (cardDealerFifth, new Vector3 (this.transform.position.x +4.8f , this.transform.position.y +0.98f, this.transform.position.z + 3), Quaternion.identity) as GameObject;
+			fifthDealerCard = Instantiate (cardDealerFifth, new Vector3 (this.transform.position.x +4.8f , this.transform.position.y +0.98f, this.transform.position.z + 3), Quaternion.identity) as GameObject;
 			isNotCrated = true;
 			makeTheDealerFifthCard = false;
 		}
 		
-		if (updatefifthDealerOrder == null)
+		if (fifthDealerCard == null)
 			return;
 		
 		
@@ -190,61 +190,61 @@ public class fifthDealerCardScript : MonoBehaviour {
 		// rank 1 uses the A picture.
 		if (fifthDealerHandType == 1) {
 			if (fifthDealerHandNumber == 1)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = AS;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = AS;
 			if (fifthDealerHandNumber == 2)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = twoS;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = twoS;
 			if (fifthDealerHandNumber == 3)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = threeS;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = threeS;
 			if (fifthDealerHandNumber == 4)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = fourS;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = fourS;
 			if (fifthDealerHandNumber == 5)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = fiveS;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = fiveS;
 			if (fifthDealerHandNumber == 6)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = sixS;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = sixS;
 			if (fifthDealerHandNumber == 7)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = sevenS;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = sevenS;
 			if (fifthDealerHandNumber == 8)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = eightS;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = eightS;
 			if (fifthDealerHandNumber == 9)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = nineS;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = nineS;
 			if (fifthDealerHandNumber == 10)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = tenS;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = tenS;
 			if (fifthDealerHandNumber == 11)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = elevenS;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = elevenS;
 			if (fifthDealerHandNumber == 12)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = twelveS;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = twelveS;
 			if (fifthDealerHandNumber == 13)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = thirteenS;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = thirteenS;
 			
 		}
 		
 		if (fifthDealerHandType == 2) {
 			if (fifthDealerHandNumber == 1)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = Ah;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = Ah;
 			if (fifthDealerHandNumber == 2)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = twoH;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = twoH;
 			if (fifthDealerHandNumber == 3)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = threeH;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = threeH;
 			if (fifthDealerHandNumber == 4)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = fourH;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = fourH;
 			if (fifthDealerHandNumber == 5)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = fiveH;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = fiveH;
 			if (fifthDealerHandNumber == 6)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = sixH;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = sixH;
 			if (fifthDealerHandNumber == 7)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = sevenH;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = sevenH;
 			if (fifthDealerHandNumber == 8)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = eightH;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = eightH;
 			if (fifthDealerHandNumber == 9)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = nineH;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = nineH;
 			if (fifthDealerHandNumber == 10)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = tenH;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = tenH;
 			if (fifthDealerHandNumber == 11)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = elevenH;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = elevenH;
 			if (fifthDealerHandNumber == 12)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = twelveH;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = twelveH;
 			if (fifthDealerHandNumber == 13)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = thirteenH;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = thirteenH;
 			
 			
 		}
@@ -252,61 +252,61 @@ public class fifthDealerCardScript : MonoBehaviour {
 		
 		if (fifthDealerHandType == 3) {
 			if (fifthDealerHandNumber == 1)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = AC;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = AC;
 			if (fifthDealerHandNumber == 2)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = twoC;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = twoC;
 			if (fifthDealerHandNumber == 3)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = threeC;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = threeC;
 			if (fifthDealerHandNumber == 4)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = fourC;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = fourC;
 			if (fifthDealerHandNumber == 5)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = fiveC;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = fiveC;
 			if (fifthDealerHandNumber == 6)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = sixC;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = sixC;
 			if (fifthDealerHandNumber == 7)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = sevenC;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = sevenC;
 			if (fifthDealerHandNumber == 8)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = eightC;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = eightC;
 			if (fifthDealerHandNumber == 9)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = nineC;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = nineC;
 			if (fifthDealerHandNumber == 10)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = tenC;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = tenC;
 			if (fifthDealerHandNumber == 11)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = elevenC;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = elevenC;
 			if (fifthDealerHandNumber == 12)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = twelveC;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = twelveC;
 			if (fifthDealerHandNumber == 13)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = thirteenC;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = thirteenC;
 			
 		}
 
 		if (fifthDealerHandType == 4) {
 			if (fifthDealerHandNumber == 1)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = AD;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = AD;
 			if (fifthDealerHandNumber == 2)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = twoD;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = twoD;
 			if (fifthDealerHandNumber == 3)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = threeD;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = threeD;
 			if (fifthDealerHandNumber == 4)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = fourD;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = fourD;
 			if (fifthDealerHandNumber == 5)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = fiveD;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = fiveD;
 			if (fifthDealerHandNumber == 6)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = sixD;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = sixD;
 			if (fifthDealerHandNumber == 7)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = sevenD;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = sevenD;
 			if (fifthDealerHandNumber == 8)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = eightD;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = eightD;
 			if (fifthDealerHandNumber == 9)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = nineD;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = nineD;
 			if (fifthDealerHandNumber == 10)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = tenD;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = tenD;
 			if (fifthDealerHandNumber == 11)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = elevenD;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = elevenD;
 			if (fifthDealerHandNumber == 12)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = twelveD;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = twelveD;
 			if (fifthDealerHandNumber == 13)
-				updatefifthDealerOrder.GetComponent<Renderer> ().material.mainTexture = thirteenD;
+				fifthDealerCard.GetComponent<Renderer> ().material.mainTexture = thirteenD;
 			
 		}
 		

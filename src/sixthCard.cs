@@ -141,133 +141,133 @@ public class sixthCard : MonoBehaviour {
 			}
 		}
 
-		GameObject updateSixthOrder = null;
+		GameObject sixthClone = null;
 		if (makeThePlayerSixthCard == true) {
-			updateSixthOrder = Instantiate (cardSixth, new Vector3 (this.transform.position.x +5.5f , this.transform.position.y +1, this.transform.position.z + 0.2f), Quaternion.identity) as GameObject;
+			sixthClone = Instantiate (cardSixth, new Vector3 (this.transform.position.x +5.5f , this.transform.position.y +1, this.transform.position.z + 0.2f), Quaternion.identity) as GameObject;
 			makeThePlayerSixthCard = false;
 			isNotCrated = true;
 		}
 
-		if (updateSixthOrder == null)
+		if (sixthClone == null)
 			return;
 
 		if (sixthPlayerHandType == 1) {
 			if (sixthPlayerHandNumber == 1)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = AS;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = AS;
 			if (sixthPlayerHandNumber == 2)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = twoS;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = twoS;
 			if (sixthPlayerHandNumber == 3)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = threeS;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = threeS;
 			if (sixthPlayerHandNumber == 4)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = fourS;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = fourS;
 			if (sixthPlayerHandNumber == 5)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = fiveS;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = fiveS;
 			if (sixthPlayerHandNumber == 6)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = sixS;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = sixS;
 			if (sixthPlayerHandNumber == 7)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = sevenS;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = sevenS;
 			if (sixthPlayerHandNumber == 8)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = eightS;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = eightS;
 			if (sixthPlayerHandNumber == 9)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = nineS;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = nineS;
 			if (sixthPlayerHandNumber == 10)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = tenS;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = tenS;
 			if (sixthPlayerHandNumber == 11)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = elevenS;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = elevenS;
 			if (sixthPlayerHandNumber == 12)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = twelveS;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = twelveS;
 			if (sixthPlayerHandNumber == 13)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = thirteenS;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = thirteenS;
 
 		}
 
 		if (sixthPlayerHandType == 2) {
 			if (sixthPlayerHandNumber == 1)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = Ah;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = Ah;
 			if (sixthPlayerHandNumber == 2)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = twoH;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = twoH;
 			if (sixthPlayerHandNumber == 3)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = threeH;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = threeH;
 			if (sixthPlayerHandNumber == 4)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = fourH;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = fourH;
 			if (sixthPlayerHandNumber == 5)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = fiveH;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = fiveH;
 			if (sixthPlayerHandNumber == 6)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = sixH;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = sixH;
 			if (sixthPlayerHandNumber == 7)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = sevenH;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = sevenH;
 			if (sixthPlayerHandNumber == 8)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = eightH;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = eightH;
 			if (sixthPlayerHandNumber == 9)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = nineH;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = nineH;
 			if (sixthPlayerHandNumber == 10)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = tenH;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = tenH;
 			if (sixthPlayerHandNumber == 11)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = elevenH;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = elevenH;
 			if (sixthPlayerHandNumber == 12)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = twelveH;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = twelveH;
 			if (sixthPlayerHandNumber == 13)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = thirteenH;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = thirteenH;
 
 		}
 
 		if (sixthPlayerHandType == 3) {
 			if (sixthPlayerHandNumber == 1)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = AC;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = AC;
 			if (sixthPlayerHandNumber == 2)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = twoC;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = twoC;
 			if (sixthPlayerHandNumber == 3)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = threeC;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = threeC;
 			if (sixthPlayerHandNumber == 4)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = fourC;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = fourC;
 			if (sixthPlayerHandNumber == 5)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = fiveC;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = fiveC;
 			if (sixthPlayerHandNumber == 6)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = sixC;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = sixC;
 			if (sixthPlayerHandNumber == 7)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = sevenC;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = sevenC;
 			if (sixthPlayerHandNumber == 8)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = eightC;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = eightC;
 			if (sixthPlayerHandNumber == 9)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = nineC;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = nineC;
 			if (sixthPlayerHandNumber == 10)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = tenC;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = tenC;
 			if (sixthPlayerHandNumber == 11)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = elevenC;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = elevenC;
 			if (sixthPlayerHandNumber == 12)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = twelveC;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = twelveC;
 			if (sixthPlayerHandNumber == 13)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = thirteenC;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = thirteenC;
 
 		}
 
 		if (sixthPlayerHandType == 4) {
 			if (sixthPlayerHandNumber == 1)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = AD;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = AD;
 			if (sixthPlayerHandNumber == 2)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = twoD;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = twoD;
 			if (sixthPlayerHandNumber == 3)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = threeD;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = threeD;
 			if (sixthPlayerHandNumber == 4)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = fourD;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = fourD;
 			if (sixthPlayerHandNumber == 5)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = fiveD;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = fiveD;
 			if (sixthPlayerHandNumber == 6)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = sixD;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = sixD;
 			if (sixthPlayerHandNumber == 7)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = sevenD;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = sevenD;
 			if (sixthPlayerHandNumber == 8)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = eightD;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = eightD;
 			if (sixthPlayerHandNumber == 9)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = nineD;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = nineD;
 			if (sixthPlayerHandNumber == 10)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = tenD;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = tenD;
 			if (sixthPlayerHandNumber == 11)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = elevenD;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = elevenD;
 			if (sixthPlayerHandNumber == 12)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = twelveD;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = twelveD;
 			if (sixthPlayerHandNumber == 13)
-				updateSixthOrder.GetComponent<Renderer> ().material.mainTexture = thirteenD;
+				sixthClone.GetComponent<Renderer> ().material.mainTexture = thirteenD;
 		}
 	}
 }

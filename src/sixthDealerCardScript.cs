@@ -149,130 +149,130 @@ public class sixthDealerCardScript : MonoBehaviour {
 				makeTheDealerSixthCard = true;
 			}
 
-		GameObject updateSixthDealerOrder = null;
+		GameObject sixthDealerCard = null;
 		if (makeTheDealerSixthCard == true) {
-			updateSixthDealerOrder = Instantiate (cardDealerSixth, new Vector3 (this.transform.position.x +5.5f , this.transform.position.y +0.95f, this.transform.position.z + 3), Quaternion.identity) as GameObject;
+			sixthDealerCard = Instantiate (cardDealerSixth, new Vector3 (this.transform.position.x +5.5f , this.transform.position.y +0.95f, this.transform.position.z + 3), Quaternion.identity) as GameObject;
 			isNotCrated = true;
 			makeTheDealerSixthCard = false;
 		}
 
-		if (updateSixthDealerOrder == null)
+		if (sixthDealerCard == null)
 			return;
 
 		if (sixthDealerHandType == 1) {
 			if (sixthDealerHandNumber == 1)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = AS;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = AS;
 			if (sixthDealerHandNumber == 2)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = twoS;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = twoS;
 			if (sixthDealerHandNumber == 3)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = threeS;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = threeS;
 			if (sixthDealerHandNumber == 4)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = fourS;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = fourS;
 			if (sixthDealerHandNumber == 5)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = fiveS;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = fiveS;
 			if (sixthDealerHandNumber == 6)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = sixS;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = sixS;
 			if (sixthDealerHandNumber == 7)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = sevenS;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = sevenS;
 			if (sixthDealerHandNumber == 8)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = eightS;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = eightS;
 			if (sixthDealerHandNumber == 9)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = nineS;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = nineS;
 			if (sixthDealerHandNumber == 10)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = tenS;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = tenS;
 			if (sixthDealerHandNumber == 11)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = elevenS;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = elevenS;
 			if (sixthDealerHandNumber == 12)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = twelveS;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = twelveS;
 			if (sixthDealerHandNumber == 13)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = thirteenS;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = thirteenS;
 		}
 
 		if (sixthDealerHandType == 2) {
 			if (sixthDealerHandNumber == 1)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = Ah;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = Ah;
 			if (sixthDealerHandNumber == 2)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = twoH;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = twoH;
 			if (sixthDealerHandNumber == 3)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = threeH;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = threeH;
 			if (sixthDealerHandNumber == 4)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = fourH;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = fourH;
 			if (sixthDealerHandNumber == 5)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = fiveH;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = fiveH;
 			if (sixthDealerHandNumber == 6)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = sixH;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = sixH;
 			if (sixthDealerHandNumber == 7)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = sevenH;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = sevenH;
 			if (sixthDealerHandNumber == 8)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = eightH;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = eightH;
 			if (sixthDealerHandNumber == 9)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = nineH;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = nineH;
 			if (sixthDealerHandNumber == 10)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = tenH;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = tenH;
 			if (sixthDealerHandNumber == 11)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = elevenH;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = elevenH;
 			if (sixthDealerHandNumber == 12)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = twelveH;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = twelveH;
 			if (sixthDealerHandNumber == 13)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = thirteenH;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = thirteenH;
 		}
 
 		if (sixthDealerHandType == 3) {
 			if (sixthDealerHandNumber == 1)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = AC;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = AC;
 			if (sixthDealerHandNumber == 2)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = twoC;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = twoC;
 			if (sixthDealerHandNumber == 3)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = threeC;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = threeC;
 			if (sixthDealerHandNumber == 4)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = fourC;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = fourC;
 			if (sixthDealerHandNumber == 5)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = fiveC;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = fiveC;
 			if (sixthDealerHandNumber == 6)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = sixC;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = sixC;
 			if (sixthDealerHandNumber == 7)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = sevenC;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = sevenC;
 			if (sixthDealerHandNumber == 8)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = eightC;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = eightC;
 			if (sixthDealerHandNumber == 9)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = nineC;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = nineC;
 			if (sixthDealerHandNumber == 10)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = tenC;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = tenC;
 			if (sixthDealerHandNumber == 11)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = elevenC;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = elevenC;
 			if (sixthDealerHandNumber == 12)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = twelveC;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = twelveC;
 			if (sixthDealerHandNumber == 13)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = thirteenC;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = thirteenC;
 		}
 
 		if (sixthDealerHandType == 4) {
 			if (sixthDealerHandNumber == 1)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = AD;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = AD;
 			if (sixthDealerHandNumber == 2)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = twoD;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = twoD;
 			if (sixthDealerHandNumber == 3)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = threeD;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = threeD;
 			if (sixthDealerHandNumber == 4)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = fourD;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = fourD;
 			if (sixthDealerHandNumber == 5)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = fiveD;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = fiveD;
 			if (sixthDealerHandNumber == 6)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = sixD;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = sixD;
 			if (sixthDealerHandNumber == 7)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = sevenD;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = sevenD;
 			if (sixthDealerHandNumber == 8)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = eightD;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = eightD;
 			if (sixthDealerHandNumber == 9)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = nineD;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = nineD;
 			if (sixthDealerHandNumber == 10)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = tenD;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = tenD;
 			if (sixthDealerHandNumber == 11)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = elevenD;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = elevenD;
 			if (sixthDealerHandNumber == 12)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = twelveD;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = twelveD;
 			if (sixthDealerHandNumber == 13)
-				updateSixthDealerOrder.GetComponent<Renderer> ().material.mainTexture = thirteenD;
+				sixthDealerCard.GetComponent<Renderer> ().material.mainTexture = thirteenD;
 		}
 	}
 }
