@@ -514,8 +514,8 @@ public class ScriptBJ : MonoBehaviour
         }
 
         //cards comparer
-        GameObject prefab2;
-        GameObject prefab3;
+        GameObject secondCard;
+        GameObject firstCard;
 
         // Reached only on the frame that placed the first card.
         if (secondplayerHandType > 0 && playerHandType > 0 && secondplayerHandNumber > 0 && playerHandNumber > 0)
@@ -528,10 +528,10 @@ public class ScriptBJ : MonoBehaviour
                 // find the cards if the assigned objects are named firstCard and secondCard. Find
                 // returns only one match, so when several copies exist, only one of each is
                 // removed.
-                prefab2 = GameObject.Find("secondCard(Clone)");
-                Destroy(prefab2);
-                prefab3 = GameObject.Find("firstCard(Clone)");
-                Destroy(prefab3);
+                secondCard = GameObject.Find("secondCard(Clone)");
+                Destroy(secondCard);
+                firstCard = GameObject.Find("firstCard(Clone)");
+                Destroy(firstCard);
                 Debug.Log("the same");
                 // Setting this flag makes the next frame draw all four values again and recreate
                 // the first card, repeating until the two cards differ.
